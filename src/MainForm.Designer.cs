@@ -683,6 +683,7 @@ namespace EncryptingData
 			this.linkLabelClearFields.TabIndex = 6;
 			this.linkLabelClearFields.TabStop = true;
 			this.linkLabelClearFields.Text = "Clear Fields";
+			this.linkLabelClearFields.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelClearFields_LinkClicked);
 			// 
 			// labelPersonalTitle
 			// 

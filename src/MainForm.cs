@@ -508,7 +508,7 @@ namespace EncryptingData
 					ef.SaltUsed = _encryptInfo.CurrentSalt();
 					ef.SaltPassUsed = _encryptInfo.CurrentSaltPass();
 					ef.FileAttributes = new[] { default(EncryptAttribute), EncryptAttribute.Encrypted };
-					ef.Passes = _userInfo.Iterations;
+					ef.Passes = _encryptInfo.Iterations;
 					_userInfo.ApplicationData = ef;
 					if (_personalDetail == null)
 					{

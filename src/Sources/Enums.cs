@@ -3,7 +3,8 @@ namespace EncryptingData.Sources
     internal enum SelectionType
     {
         File,
-        Folder
+        Folder,
+        FileAndFolder
     }
 
     internal enum EncryptAttribute

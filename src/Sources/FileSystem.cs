@@ -8,6 +8,13 @@ namespace EncryptingData.Sources
 {
     internal static class FileSystem
     {
+        // Access rules exist only on Windows; elsewhere (Mono) the current user maps to no SID and
+        // SetAccessControl is not supported, so folders and files are made without the rules.
+        private static bool HasAccessControl
+        {
+            get { return Environment.OSVersion.Platform == PlatformID.Win32NT; }
+        }
+
         internal static DirectoryInfo CreateDirectory(string path, bool isHidden)
         {
             if (string.IsNullOrEmpty(path))
@@ -24,12 +31,15 @@ namespace EncryptingData.Sources
             // The security descriptor ends up granting FullControl to the current Windows user.
             FileSystemAccessRule AccessRule = new FileSystemAccessRule(principal.Identity.Name, FileSystemRights.FullControl, AccessControlType.Allow);
 
-            Ds.AddAccessRule(new FileSystemAccessRule(AccessRule.IdentityReference, FileSystemRights.FullControl,
-                                      AccessControlType.Allow));
+            if (HasAccessControl)
+            {
+                Ds.AddAccessRule(new FileSystemAccessRule(AccessRule.IdentityReference, FileSystemRights.FullControl,
+                                          AccessControlType.Allow));
 
-            // SetAccessRule replaces any allow rule already held for this identity, so one
-            // FullControl entry remains.
-            Ds.SetAccessRule(AccessRule);
+                // SetAccessRule replaces any allow rule already held for this identity, so one
+                // FullControl entry remains.
+                Ds.SetAccessRule(AccessRule);
+            }
 
             // An existing directory is not recreated, but its attributes and access rules below
             // are still overwritten.
@@ -47,7 +57,10 @@ namespace EncryptingData.Sources
             {
                 NewDirInfo.Attributes =FileAttributes.Encrypted;
             }
-            NewDirInfo.SetAccessControl(Ds);
+            if (HasAccessControl)
+            {
+                NewDirInfo.SetAccessControl(Ds);
+            }
             
             return NewDirInfo;
             
@@ -72,10 +85,13 @@ namespace EncryptingData.Sources
             DirectorySecurity Ds = new DirectorySecurity();
             FileSystemAccessRule AccessRule = new FileSystemAccessRule(principal.Identity.Name, FileSystemRights.FullControl, AccessControlType.Allow);
 
-            Ds.AddAccessRule(new FileSystemAccessRule(AccessRule.IdentityReference, FileSystemRights.FullControl,
-                                      AccessControlType.Allow));
+            if (HasAccessControl)
+            {
+                Ds.AddAccessRule(new FileSystemAccessRule(AccessRule.IdentityReference, FileSystemRights.FullControl,
+                                          AccessControlType.Allow));
 
-            Ds.SetAccessRule(AccessRule);
+                Ds.SetAccessRule(AccessRule);
+            }
 
             
             // The attributes and rules here go on the parent defaultPath, which must already
@@ -88,7 +104,10 @@ namespace EncryptingData.Sources
             {
                 NewDirInfo.Attributes = FileAttributes.Encrypted;
             }
-            NewDirInfo.SetAccessControl(Ds);
+            if (HasAccessControl)
+            {
+                NewDirInfo.SetAccessControl(Ds);
+            }
             
 
             NewDirInfo.CreateSubdirectory(newName, Ds);
@@ -123,8 +142,11 @@ namespace EncryptingData.Sources
                 {
                     NewFileInfo.Attributes = FileAttributes.Encrypted;
                 }
-                fSecurity.AddAccessRule(new FileSystemAccessRule(principal.Identity.Name, FileSystemRights.FullControl, AccessControlType.Allow));
-                NewFileInfo.SetAccessControl(fSecurity);
+                if (HasAccessControl)
+                {
+                    fSecurity.AddAccessRule(new FileSystemAccessRule(principal.Identity.Name, FileSystemRights.FullControl, AccessControlType.Allow));
+                    NewFileInfo.SetAccessControl(fSecurity);
+                }
 
                 return NewFileInfo;
             }
