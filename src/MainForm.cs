@@ -884,7 +884,7 @@ namespace EncryptingData
 				try
 				{
 					//Set the name of the folder
-					string foldername = create.SelectedPath.Substring(create.SelectedPath.LastIndexOf('\\') + 1);
+					string foldername = create.SelectedPath.Substring(create.SelectedPath.LastIndexOfAny(new[] { '\\', '/' }) + 1);
 					DirectoryInfo newSubFolder = FileSystem.CreateSubDirectory(_userInfo.CustomPath, foldername, _userInfo.HideFolder);
 					if (newSubFolder == null)
 					{
@@ -947,7 +947,7 @@ namespace EncryptingData
 
 		private void fileListViewMain_DeleteLinkClick(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			if (!string.IsNullOrEmpty(fileListViewMain.SelectedFile))
+			if (!string.IsNullOrEmpty(fileListViewMain.SelectedFile) || (fileListViewMain.Selection == SelectionType.Folder && !string.IsNullOrEmpty(fileListViewMain.SelectedFolderName)))
 			{
 				//Ask if want to delete selected
 				DialogResult confirm = MessageBox.Show(Properties.Resources.DeleteConfirmPersonal, Properties.Resources.DeleteTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);

@@ -245,6 +245,13 @@ namespace EncryptingData.Dialogs
 
         private void FirstRunForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono raises FormClosing as soon as the Save button sets DialogResult, before the
+            // button's Click handler has run, so the passwords are checked here first.
+            if (this.DialogResult == DialogResult.OK)
+            {
+                this.buttonSave_Click(this, EventArgs.Empty);
+            }
+
             // Any close that raises FormClosing is cancelled while the confirm box shows an error,
             // whichever control set it.
             if (!string.IsNullOrEmpty(this.errorProviderMain.GetError(this.textBoxSaltConfirm)))
