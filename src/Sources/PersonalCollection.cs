@@ -155,7 +155,10 @@ namespace EncryptingData.Sources
                 return base.ToString();
 
             StringBuilder sb = new StringBuilder();
-            foreach (System.Collections.DictionaryEntry entry in this._dictionary)
+            // A copy is walked, so that empty entries can be removed from the dictionary below.
+            System.Collections.DictionaryEntry[] entries = new System.Collections.DictionaryEntry[this._dictionary.Count];
+            this._dictionary.CopyTo(entries, 0);
+            foreach (System.Collections.DictionaryEntry entry in entries)
             {
                 if (!String.IsNullOrEmpty(entry.Key.ToString()) && !String.IsNullOrEmpty(entry.Value.ToString()))
                 {

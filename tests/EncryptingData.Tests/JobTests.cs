@@ -1,0 +1,296 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using EncryptingData.Controls;
+using EncryptingData.Sources;
+using Xunit;
+using static EncryptingData.Tests.Drive;
+
+namespace EncryptingData.Tests
+{
+    /// <summary>One short test a job, through the program's own classes as MainForm joins them.</summary>
+    public class JobTests
+    {
+        [Fact]
+        public void FirstRunSavesTheSettingsAndCreatesThePersonalFolder()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch, strength: 3, alwaysSignedIn: true);
+
+                UserDetail user = UserSettings.Load();
+                Assert.True(user.HasFirstRun);
+                Assert.Equal("Pet name?", user.Valid.Question);
+                Assert.Equal("Rex", user.Valid.Answer);
+                Assert.Equal(scratch.PathOf("Personal"), user.CustomPath);
+                Assert.False(user.HideFolder);
+                Assert.True(user.AlwaysSignedIn);
+                Assert.Equal(3, user.Iterations);
+                Assert.True(Directory.Exists(user.CustomPath));
+            }
+        }
+
+        [Fact]
+        public void SignInAcceptsTheRightPasswordOnly()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch);
+                MainForm form = Start();
+                LoginForm login = Get<LoginForm>(form, "_loginControl");
+                ErrorProvider errors = Get<ErrorProvider>(login, "errorProviderMain");
+                TextBox pass = Get<TextBox>(login, "textBoxPass");
+
+                SignIn(form, "secret2");
+                Assert.False(SignedIn(form));
+                Assert.Equal(Properties.Resources.PassRequired, errors.GetError(pass));
+
+                SignIn(form, "");
+                Assert.False(SignedIn(form));
+
+                SignIn(form, "secret1");
+                Assert.True(SignedIn(form));
+                Assert.False(form.Controls.Contains(login));
+            }
+        }
+
+        [Fact]
+        public void AlwaysSignedInSkipsTheSignInAndSignOutShowsItAgain()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch);
+                SignIn(Start(), "secret1", alwaysSignedIn: true);
+
+                MainForm next = Start();
+                Assert.True(SignedIn(next));
+
+                Click(next, "signOutToolStripMenuItem");
+                Assert.False(SignedIn(next));
+                Assert.True(next.Controls.Contains(Get<LoginForm>(next, "_loginControl")));
+            }
+        }
+
+        [Fact]
+        public void RecoveryHandsTheSignInScreenTheQuestionAnswerAndPassword()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch, strength: 6);
+                LoginForm login = Get<LoginForm>(Start(), "_loginControl");
+                Assert.Equal("Pet name?", login.Question);
+                Assert.Equal("secret1", login.Password);
+
+                // The dialog that LoginForm builds around RecoverForm; its answer is compared with
+                // the stored one, ignoring case.
+                var dialog = new Form();
+                var recover = new RecoverForm { Question = login.Question };
+                dialog.Controls.Add(recover);
+                dialog.Show();
+                Get<TextBox>(recover, "textBoxAnswer").Text = " rEX ";
+                Get<Button>(recover, "buttonOk").PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.Equal(login.Answer, recover.Answer, ignoreCase: true);
+                Get<TextBox>(recover, "textBoxAnswer").Text = "Max";
+                Assert.NotEqual(login.Answer.ToLowerInvariant(), recover.Answer.ToLowerInvariant());
+            }
+        }
+
+        [Fact]
+        public void EncryptAndDecryptTextThenClearAll()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch);
+                MainForm form = Start("secret1");
+                TextBox plain = Get<TextBox>(form, "textBoxDecrypted");
+                TextBox encrypted = Get<TextBox>(form, "textBoxEncryptedData");
+
+                plain.Text = "Hello world";
+                Click(form, "encryptTextMenuItem");
+                Assert.Equal("", plain.Text);
+                Assert.NotEqual("Hello world", Encoding.ASCII.GetString(Convert.FromBase64String(encrypted.Text)));
+
+                Link(form, "btnDecrypt_LinkClicked", "btnDecrypt");
+                Assert.Equal("Hello world", plain.Text);
+                Assert.Equal("", encrypted.Text);
+
+                Link(form, "btnEncrypt_LinkClicked", "btnEncrypt");
+                Click(form, "clearAllToolStripMenuItem");
+                Assert.Equal("", plain.Text);
+                Assert.Equal("", encrypted.Text);
+            }
+        }
+
+        [Fact]
+        public void EncryptATextFile()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch);
+                MainForm form = Start("secret1");
+                File.WriteAllText(scratch.PathOf("notes.txt"), "alpha text");
+
+                // File > Open > To Encrypt, after its file dialog.
+                Call(form, "EncryptExternalFile", scratch.PathOf("notes.txt"));
+                Assert.Equal("alpha text", Get<TextBox>(form, "textBoxDecrypted").Text);
+
+                Get<TextBox>(form, "textBoxDecrypted").Clear();
+                Click(form, "decryptTextMenuItem");
+                Assert.Equal("alpha text", Get<TextBox>(form, "textBoxDecrypted").Text);
+            }
+        }
+
+        [Fact]
+        public void SaveAnEncFileAndOpenItFromTheMenuAndTheCommandLine()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch);
+                MainForm form = Start("secret1");
+                Get<TextBox>(form, "textBoxDecrypted").Text = "Hello world";
+                Click(form, "encryptTextMenuItem");
+
+                // File > Save > Encrypted Data, after its file dialog.
+                EncryptInfo info = Get<EncryptInfo>(form, "_encryptInfo");
+                string path = scratch.PathOf("hello.enc");
+                var file = new EncryptFile { Data = Convert.FromBase64String(Get<TextBox>(form, "textBoxEncryptedData").Text), Passes = info.Iterations, SaltUsed = info.CurrentSalt(), SaltPassUsed = info.CurrentSaltPass() };
+                Assert.True(UserSettings.SaveCustomFile(path, file));
+                Click(form, "clearAllToolStripMenuItem");
+
+                // File > Open > For Decryption, after its file dialog.
+                Call(form, "DecryptSavedFile", path);
+                Assert.Equal("Hello world", Get<TextBox>(form, "textBoxDecrypted").Text);
+                Assert.Equal(Properties.Resources.FileDecrypted, Get<ToolStripStatusLabel>(form, "statusLabelMain").Text);
+                form.Close();
+
+                var started = new MainForm(new[] { path });
+                started.Show();
+                SignIn(started, "secret1");
+                Assert.Equal("Hello world", Get<TextBox>(started, "textBoxDecrypted").Text);
+            }
+        }
+
+        [Fact]
+        public void TheSaveMenuOffersWhatThereIsToSave()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch);
+                MainForm form = Start("secret1");
+                Call(form, "menuStripMain_MenuActivate", form, EventArgs.Empty);
+                Assert.False(Get<ToolStripMenuItem>(form, "decryptedToolStripMenuItem").Enabled);
+                Assert.False(Get<ToolStripMenuItem>(form, "encryptedToolStripMenuItem").Enabled);
+
+                Get<TextBox>(form, "textBoxDecrypted").Text = "plain words";
+                Call(form, "menuStripMain_MenuActivate", form, EventArgs.Empty);
+                Assert.True(Get<ToolStripMenuItem>(form, "decryptedToolStripMenuItem").Enabled);
+                Assert.False(Get<ToolStripMenuItem>(form, "encryptedToolStripMenuItem").Enabled);
+            }
+        }
+
+        [Fact]
+        public void PersonalPasswordsAreAddedListedDecryptedAndDeleted()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch);
+                MainForm form = Start("secret1");
+                Get<TabControl>(form, "tabControlMain").SelectedTab = Get<TabPage>(form, "tabPagePersonal");
+                ListView list = Get<ListView>(form, "listViewPersonal");
+
+                Get<TextBox>(form, "textBoxNickName").Text = "Gmail";
+                Get<TextBox>(form, "textBoxPass").Text = "mail-pass-42";
+                Link(form, "linkAddPersonal_LinkClicked", "linkAddPersonal");
+                Assert.Equal(Properties.Resources.NickNameSaveSuccess, Get<ToolStripStatusLabel>(form, "statusLabelMain").Text);
+                Assert.Equal("", Get<TextBox>(form, "textBoxPass").Text);
+                Assert.Equal("gmail", Assert.Single(list.Items.Cast<ListViewItem>()).Text);
+
+                list.Items[0].Selected = true;
+                Click(form, "copyMenuItem");
+                Assert.Equal("mail-pass-42", Get<TextBox>(form, "textBoxDecrypted").Text);
+
+                Get<TextBox>(form, "textBoxNickName").Text = "Bank";
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<LinkLabel>(form, "linkLabelClearFields"), new object[] { new LinkLabelLinkClickedEventArgs(Get<LinkLabel>(form, "linkLabelClearFields").Links[0]) });
+                Assert.Equal("", Get<TextBox>(form, "textBoxNickName").Text);
+
+                // Delete Selected, after its confirmation box, then Refresh Personal.
+                PersonalCollection personal = Get<PersonalCollection>(form, "_personalDetail");
+                Assert.True(personal.DeleteItem("gmail"));
+                Assert.True(UserSettings.SavePersonal(personal));
+                Call(form, "refreshMenuItem_Click", form, EventArgs.Empty);
+                Assert.Empty(list.Items);
+            }
+        }
+
+        [Fact]
+        public void PersonalFolderListsAddedFilesAndNewFolders()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch);
+                MainForm form = Start("secret1");
+                string personal = UserSettings.Load().CustomPath;
+                File.WriteAllText(scratch.PathOf("a.txt"), "alpha");
+
+                // Add New File and Create New Folder, after their dialogs.
+                File.Copy(scratch.PathOf("a.txt"), Path.Combine(personal, "a.txt"));
+                Assert.NotNull(FileSystem.CreateFileSecurity(Path.Combine(personal, "a.txt"), false));
+                Assert.NotNull(FileSystem.CreateSubDirectory(personal, "Stuff", false));
+                Call(form, "LoadFolderFiles");
+
+                ListView list = Get<ListView>(Get<FolderFileListView>(form, "fileListViewMain"), "listViewMain");
+                Assert.Equal(new[] { "Stuff", "a.txt" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                TreeView tree = Get<TreeView>(Get<FolderFileTree>(form, "treeFileView"), "viewFolders");
+                Assert.Equal(2, tree.Nodes[0].Nodes.Count);
+
+                list.Items[1].Selected = true;
+                Call(form, "fileListViewMain_HideFileLinkClick", form, null);
+                Assert.True(File.Exists(Path.Combine(personal, "a.txt")));
+            }
+        }
+
+        [Fact]
+        public void ChangedSettingsMoveTheFilesAndTakeTheNewPassword()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch);
+                File.WriteAllText(Path.Combine(scratch.PathOf("Personal"), "a.txt"), "alpha");
+                MainForm form = Start("secret1");
+
+                // Action > Settings with a new folder, password and strength.
+                SaveSettings(Dialog(scratch.PathOf("Vault"), "secret2", 6, false));
+                form.Close();
+
+                Assert.True(File.Exists(Path.Combine(scratch.PathOf("Vault"), "a.txt")));
+                Assert.False(Directory.Exists(scratch.PathOf("Personal")));
+                MainForm next = Start("secret1");
+                Assert.False(SignedIn(next));
+                SignIn(next, "secret2");
+                Assert.True(SignedIn(next));
+            }
+        }
+
+        [Fact]
+        public void ClosingKeepsTheColumnWidthsAndSplitterPositions()
+        {
+            using (var scratch = new Scratch())
+            {
+                FirstRun(scratch);
+                MainForm form = Start("secret1");
+                ListView list = Get<ListView>(Get<FolderFileListView>(form, "fileListViewMain"), "listViewMain");
+                list.Columns[0].Width = 181;
+                Properties.Settings.Default.SplitterMainDistance = 231;
+
+                form.Close();
+                Properties.Settings.Default.Reload();
+                Assert.Equal(181, Properties.Settings.Default.NameColumnWidth);
+                Assert.Equal(231, Properties.Settings.Default.SplitterMainDistance);
+            }
+        }
+    }
+}
