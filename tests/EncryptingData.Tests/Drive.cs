@@ -27,6 +27,12 @@ namespace EncryptingData.Tests
         public Scratch()
         {
             typeof(UserSettings).GetField("_localDataFolder", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Folder);
+            DropEncryptInfo();
+        }
+
+        /// <summary>Drops the EncryptInfo instance, as a restart of the program does.</summary>
+        public static void DropEncryptInfo()
+        {
             typeof(EncryptInfo).GetField("_encryptInfo", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
@@ -128,7 +134,7 @@ namespace EncryptingData.Tests
         public static void FirstRun(Scratch scratch, int strength = 3, bool alwaysSignedIn = false)
         {
             SaveSettings(Dialog(scratch.PathOf("Personal"), "secret1", strength, alwaysSignedIn));
-            typeof(EncryptInfo).GetField("_encryptInfo", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Scratch.DropEncryptInfo();
         }
 
         /// <summary>Starts the program's main window; it shows the sign-in screen or, when always signed in, the data.</summary>
