@@ -168,9 +168,9 @@ namespace EncryptingData
 			}
 
 			fileListViewMain.SaveControlSettings(e.Cancel);
-			splitContainerData.SplitterDistance = Properties.Settings.Default.SplitHorizontalData;
-			splitContainerMain.SplitterDistance = Properties.Settings.Default.SplitterMainDistance;
-			splitPersonal.SplitterDistance = Properties.Settings.Default.SplitterPersonalDistance;
+			Properties.Settings.Default.SplitHorizontalData = splitContainerData.SplitterDistance;
+			Properties.Settings.Default.SplitterMainDistance = splitContainerMain.SplitterDistance;
+			Properties.Settings.Default.SplitterPersonalDistance = splitPersonal.SplitterDistance;
 			Properties.Settings.Default.Save();
 		}
 
@@ -189,9 +189,9 @@ namespace EncryptingData
 			}
 
 			fileListViewMain.SaveControlSettings(false);
-			splitContainerData.SplitterDistance = Properties.Settings.Default.SplitHorizontalData;
-			splitContainerMain.SplitterDistance = Properties.Settings.Default.SplitterMainDistance;
-			splitPersonal.SplitterDistance = Properties.Settings.Default.SplitterPersonalDistance;
+			Properties.Settings.Default.SplitHorizontalData = splitContainerData.SplitterDistance;
+			Properties.Settings.Default.SplitterMainDistance = splitContainerMain.SplitterDistance;
+			Properties.Settings.Default.SplitterPersonalDistance = splitPersonal.SplitterDistance;
 			Properties.Settings.Default.Save();
 
 			Application.Exit();
@@ -910,7 +910,7 @@ namespace EncryptingData
 		{
 			try
 			{
-				Process.Start(string.Format("{0}\\{1}", _userInfo.CustomPath, fileListViewMain.SelectedFile));
+				FileSystem.Open(string.Format("{0}\\{1}", _userInfo.CustomPath, fileListViewMain.SelectedFile));
 			}
 			catch (System.ComponentModel.Win32Exception)
 			{
@@ -928,11 +928,11 @@ namespace EncryptingData
 			{
 				if (!string.IsNullOrEmpty(fileListViewMain.SelectedFolderName))
 				{
-					Process.Start(_userInfo.CustomPath + "\\" + fileListViewMain.SelectedFolderName);
+					FileSystem.Open(_userInfo.CustomPath + "\\" + fileListViewMain.SelectedFolderName);
 				}
 				else
 				{
-					Process.Start(_userInfo.CustomPath);
+					FileSystem.Open(_userInfo.CustomPath);
 				}
 			}
 			catch (System.ComponentModel.Win32Exception)
@@ -1064,7 +1064,7 @@ namespace EncryptingData
 			{
 				try
 				{
-					Process.Start(string.Format("{0}\\{1}", _userInfo.CustomPath, treeFileView.SelectedNodeText.Trim()));
+					FileSystem.Open(string.Format("{0}\\{1}", _userInfo.CustomPath, treeFileView.SelectedNodeText.Trim()));
 				}
 				catch (System.ComponentModel.Win32Exception)
 				{
@@ -1083,11 +1083,11 @@ namespace EncryptingData
 			{
 				if (treeFileView.Selection == SelectionType.Folder)
 				{
-					Process.Start(_userInfo.CustomPath + "\\" + treeFileView.SelectedNodeText);
+					FileSystem.Open(_userInfo.CustomPath + "\\" + treeFileView.SelectedNodeText);
 				}
 				else
 				{
-					Process.Start(_userInfo.CustomPath);
+					FileSystem.Open(_userInfo.CustomPath);
 				}
 			}
 			catch (System.ComponentModel.Win32Exception)

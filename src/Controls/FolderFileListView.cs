@@ -656,6 +656,12 @@ namespace EncryptingData.Controls
 
         private void listViewMain_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
         {
+            // Mono raises this while InitializeComponent sets the widths, before the list has a handle.
+            if (!listViewMain.IsHandleCreated)
+            {
+                return;
+            }
+
             if (columnPathName.Width > 0)
             {
                 Settings.Default.NameColumnWidth = columnPathName.Width;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Security.AccessControl;
 using System.Security.Principal;
@@ -13,6 +14,19 @@ namespace EncryptingData.Sources
         private static bool HasAccessControl
         {
             get { return Environment.OSVersion.Platform == PlatformID.Win32NT; }
+        }
+
+        // Opens a file or folder with the desktop's opener: the shell on Windows, xdg-open elsewhere.
+        internal static void Open(string path)
+        {
+            if (HasAccessControl)
+            {
+                Process.Start(path);
+            }
+            else
+            {
+                Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"");
+            }
         }
 
         internal static DirectoryInfo CreateDirectory(string path, bool isHidden)

@@ -254,6 +254,43 @@ namespace EncryptingData.Tests
         }
 
         [Fact]
+        public void OpenFileHandsThePathToTheOpener()
+        {
+            using (var scratch = new Scratch())
+            {
+                // A recording xdg-open first on PATH.
+                string bin = Directory.CreateDirectory(scratch.PathOf("bin")).FullName;
+                File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + scratch.PathOf("opened.part") + "\"\nmv \"" + scratch.PathOf("opened.part") + "\" \"" + scratch.PathOf("opened") + "\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+                string path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                try
+                {
+                    FirstRun(scratch);
+                    string personal = UserSettings.Load().CustomPath;
+                    File.WriteAllText(Path.Combine(personal, "a.txt"), "alpha");
+                    MainForm form = Start("secret1");
+                    Get<ListView>(Get<FolderFileListView>(form, "fileListViewMain"), "listViewMain").Items[0].Selected = true;
+
+                    // A "could not be opened" message is closed, so that the test fails instead of waiting.
+                    var closer = new Timer { Interval = 500, Enabled = true };
+                    closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                    Call(form, "fileListViewMain_OpenFileContextClick", form, EventArgs.Empty);
+                    closer.Dispose();
+                    for (int wait = 0; wait < 100 && !File.Exists(scratch.PathOf("opened")); wait++)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    Assert.Equal(personal + "/a.txt", File.ReadAllText(scratch.PathOf("opened")).TrimEnd('\n'));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+            }
+        }
+
+        [Fact]
         public void ChangedSettingsMoveTheFilesAndTakeTheNewPassword()
         {
             using (var scratch = new Scratch())
@@ -284,12 +321,17 @@ namespace EncryptingData.Tests
                 MainForm form = Start("secret1");
                 ListView list = Get<ListView>(Get<FolderFileListView>(form, "fileListViewMain"), "listViewMain");
                 list.Columns[0].Width = 181;
-                Properties.Settings.Default.SplitterMainDistance = 231;
+                list.Columns[1].Width = 123;
+                list.Columns[2].Width = 117;
+                Get<SplitContainer>(form, "splitContainerMain").SplitterDistance = 231;
 
-                form.Close();
+                Call(form, "exitToolStripMenuItem_Click", form, EventArgs.Empty);
                 Properties.Settings.Default.Reload();
-                Assert.Equal(181, Properties.Settings.Default.NameColumnWidth);
-                Assert.Equal(231, Properties.Settings.Default.SplitterMainDistance);
+                // The next start, before Mono scales the window to its shown size.
+                var next = new MainForm();
+                list = Get<ListView>(Get<FolderFileListView>(next, "fileListViewMain"), "listViewMain");
+                Assert.Equal(new[] { 181, 123, 117 }, list.Columns.Cast<ColumnHeader>().Select(c => c.Width));
+                Assert.Equal(231, Get<SplitContainer>(next, "splitContainerMain").SplitterDistance);
             }
         }
     }
