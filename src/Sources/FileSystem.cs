@@ -9,9 +9,10 @@ namespace EncryptingData.Sources
 {
     internal static class FileSystem
     {
-        // Access rules exist only on Windows; elsewhere (Mono) the current user maps to no SID and
-        // SetAccessControl is not supported, so folders and files are made without the rules.
-        private static bool HasAccessControl
+        // Access rules and the shell's opener exist only on Windows; elsewhere (Mono) the current
+        // user maps to no SID and SetAccessControl is not supported, so folders and files are made
+        // without the rules.
+        private static bool IsWindows
         {
             get { return Environment.OSVersion.Platform == PlatformID.Win32NT; }
         }
@@ -19,7 +20,7 @@ namespace EncryptingData.Sources
         // Opens a file or folder with the desktop's opener: the shell on Windows, xdg-open elsewhere.
         internal static void Open(string path)
         {
-            if (HasAccessControl)
+            if (IsWindows)
             {
                 Process.Start(path);
             }
@@ -45,7 +46,7 @@ namespace EncryptingData.Sources
             // The security descriptor ends up granting FullControl to the current Windows user.
             FileSystemAccessRule AccessRule = new FileSystemAccessRule(principal.Identity.Name, FileSystemRights.FullControl, AccessControlType.Allow);
 
-            if (HasAccessControl)
+            if (IsWindows)
             {
                 Ds.AddAccessRule(new FileSystemAccessRule(AccessRule.IdentityReference, FileSystemRights.FullControl,
                                           AccessControlType.Allow));
@@ -71,7 +72,7 @@ namespace EncryptingData.Sources
             {
                 NewDirInfo.Attributes =FileAttributes.Encrypted;
             }
-            if (HasAccessControl)
+            if (IsWindows)
             {
                 NewDirInfo.SetAccessControl(Ds);
             }
@@ -99,7 +100,7 @@ namespace EncryptingData.Sources
             DirectorySecurity Ds = new DirectorySecurity();
             FileSystemAccessRule AccessRule = new FileSystemAccessRule(principal.Identity.Name, FileSystemRights.FullControl, AccessControlType.Allow);
 
-            if (HasAccessControl)
+            if (IsWindows)
             {
                 Ds.AddAccessRule(new FileSystemAccessRule(AccessRule.IdentityReference, FileSystemRights.FullControl,
                                           AccessControlType.Allow));
@@ -118,7 +119,7 @@ namespace EncryptingData.Sources
             {
                 NewDirInfo.Attributes = FileAttributes.Encrypted;
             }
-            if (HasAccessControl)
+            if (IsWindows)
             {
                 NewDirInfo.SetAccessControl(Ds);
             }
@@ -156,7 +157,7 @@ namespace EncryptingData.Sources
                 {
                     NewFileInfo.Attributes = FileAttributes.Encrypted;
                 }
-                if (HasAccessControl)
+                if (IsWindows)
                 {
                     fSecurity.AddAccessRule(new FileSystemAccessRule(principal.Identity.Name, FileSystemRights.FullControl, AccessControlType.Allow));
                     NewFileInfo.SetAccessControl(fSecurity);
