@@ -635,6 +635,7 @@ namespace EncryptingData
 			//To Login
 			_salt = _userInfo.Salt;
 			_saltPass = _userInfo.SaltPass;
+			this.splitContainerMain.Visible = true;
 			splitContainerMain.SplitterDistance = Properties.Settings.Default.SplitterMainDistance;
 			splitPersonal.SplitterDistance = Properties.Settings.Default.SplitterPersonalDistance;
 			splitContainerData.SplitterDistance = Properties.Settings.Default.SplitHorizontalData;
@@ -643,7 +644,6 @@ namespace EncryptingData
 			LoadPersonalDetail();
 			LoadFolderFiles();
 
-			this.splitContainerMain.Visible = true;
 			this.menuStripMain.Enabled = true;
 		}
 		#endregion

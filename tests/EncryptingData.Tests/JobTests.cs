@@ -327,8 +327,7 @@ namespace EncryptingData.Tests
 
                 Call(form, "exitToolStripMenuItem_Click", form, EventArgs.Empty);
                 Properties.Settings.Default.Reload();
-                // The next start, before Mono scales the window to its shown size.
-                var next = new MainForm();
+                MainForm next = Start("secret1");
                 list = Get<ListView>(Get<FolderFileListView>(next, "fileListViewMain"), "listViewMain");
                 Assert.Equal(new[] { 181, 123, 117 }, list.Columns.Cast<ColumnHeader>().Select(c => c.Width));
                 Assert.Equal(231, Get<SplitContainer>(next, "splitContainerMain").SplitterDistance);
