@@ -259,7 +259,7 @@ namespace EncryptingData
 			this.clearAllToolStripMenuItem.ImageTransparentColor = System.Drawing.Color.White;
 			this.clearAllToolStripMenuItem.Name = "clearAllToolStripMenuItem";
 			this.clearAllToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) 
-			| System.Windows.Forms.Keys.D)));
+			| System.Windows.Forms.Keys.C)));
 			this.clearAllToolStripMenuItem.Size = new System.Drawing.Size(205, 22);
 			this.clearAllToolStripMenuItem.Text = "&Clear All";
 			this.clearAllToolStripMenuItem.Click += new System.EventHandler(this.clearAllToolStripMenuItem_Click);

@@ -254,6 +254,11 @@ namespace EncryptingData
 
 		private void saveToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			if (_encryptInfo == null)
+			{
+				_encryptInfo = EncryptInfo.Instance(_salt, _saltPass);
+			}
+
 			statusLabelMain.Text = Properties.Resources.Ready;
 			if (string.IsNullOrEmpty(textBoxEncryptedData.Text))
 			{
@@ -271,10 +276,18 @@ namespace EncryptingData
 			DialogResult dr = save.ShowDialog();
 			if (dr == DialogResult.OK)
 			{
-				EncryptFile ef = new EncryptFile { Data = Convert.FromBase64String(textBoxEncryptedData.Text), Passes = _encryptInfo.Iterations, SaltUsed = _encryptInfo.CurrentSalt(), SaltPassUsed = _encryptInfo.CurrentSaltPass(), FileAttributes = new[] { EncryptAttribute.Encrypted, default(EncryptAttribute) } };
-				ef.FilePassword = "123";
-				UserSettings.SaveCustomFile(save.FileName, ef);
-				statusLabelMain.Text = Properties.Resources.FileSaved;
+				try
+				{
+					EncryptFile ef = new EncryptFile { Data = Convert.FromBase64String(textBoxEncryptedData.Text), Passes = _encryptInfo.Iterations, SaltUsed = _encryptInfo.CurrentSalt(), SaltPassUsed = _encryptInfo.CurrentSaltPass(), FileAttributes = new[] { EncryptAttribute.Encrypted, default(EncryptAttribute) } };
+					ef.FilePassword = "123";
+					UserSettings.SaveCustomFile(save.FileName, ef);
+					statusLabelMain.Text = Properties.Resources.FileSaved;
+				}
+				catch (FormatException)
+				{
+					//The box holds a message, not encrypted data
+					statusLabelMain.Text = Properties.Resources.MissingDataToSaveEncrypted;
+				}
 			}
 		}
 
@@ -404,6 +417,7 @@ namespace EncryptingData
 			}
 			catch
 			{
+				ShowMissingDataBox(Properties.Resources.FileEncryptedFail, MessageBoxButtons.OK);
 			}
 		}
 
@@ -514,8 +528,12 @@ namespace EncryptingData
 					{
 						_personalDetail = new PersonalCollection();
 					}
-					_personalDetail.Salt = _encryptInfo.CurrentSalt();
-					_personalDetail.SaltPass = _encryptInfo.CurrentSaltPass();
+					//A stored personal list keeps the key its items were encrypted with
+					if (_personalDetail.Salt == null)
+					{
+						_personalDetail.Salt = _encryptInfo.CurrentSalt();
+						_personalDetail.SaltPass = _encryptInfo.CurrentSaltPass();
+					}
 				}
 
 				if (_userInfo.HasFirstRun)
@@ -542,10 +560,15 @@ namespace EncryptingData
 						FileSystem.CreateDirectory(_userInfo.CustomPath, _userInfo.HideFolder);
 						if (!string.IsNullOrEmpty(oldPath) && !_userInfo.CustomPath.Equals(oldPath))
 						{
+							//Copy the folders and files with their places below the old folder
+							foreach (string oldd in Directory.GetDirectories(oldPath, "*.*", SearchOption.AllDirectories))
+							{
+								Directory.CreateDirectory(string.Format("{0}\\{1}", _userInfo.CustomPath, oldd.Substring(oldPath.Length).TrimStart('\\', '/')));
+							}
 							string[] files = Directory.GetFiles(oldPath, "*.*", SearchOption.AllDirectories);
 							foreach (string oldf in files)
 							{
-								File.Copy(oldf, string.Format("{0}\\{1}", _userInfo.CustomPath, Path.GetFileName(oldf)), true);
+								File.Copy(oldf, string.Format("{0}\\{1}", _userInfo.CustomPath, oldf.Substring(oldPath.Length).TrimStart('\\', '/')), true);
 							}
 							//Empty the folder
 							if (Directory.Exists(oldPath))
@@ -703,16 +726,24 @@ namespace EncryptingData
 			tabControlMain.SelectedTab = tabPageEncrypted;
 			if (!string.IsNullOrEmpty(textBoxEncryptedData.Text))
 			{
-				string data = _encryptInfo.RetreiveValue(Convert.FromBase64String(textBoxEncryptedData.Text));
-				if (string.IsNullOrEmpty(data))
+				try
 				{
-					if (_personalDetail != null)
+					string data = _encryptInfo.RetreiveValue(Convert.FromBase64String(textBoxEncryptedData.Text));
+					if (string.IsNullOrEmpty(data))
 					{
-						data = EncryptInfo.RetreiveValue(Convert.FromBase64String(textBoxEncryptedData.Text), _personalDetail.Salt, _personalDetail.SaltPass, _personalDetail.Pass);
+						if (_personalDetail != null)
+						{
+							data = EncryptInfo.RetreiveValue(Convert.FromBase64String(textBoxEncryptedData.Text), _personalDetail.Salt, _personalDetail.SaltPass, _personalDetail.Pass);
+						}
 					}
+					this.textBoxDecrypted.Text = data;
+					this.textBoxEncryptedData.Clear();
 				}
-				this.textBoxDecrypted.Text = data;
-				this.textBoxEncryptedData.Clear();
+				catch (FormatException)
+				{
+					//The box holds a message, not encrypted data
+					statusLabelMain.Text = Properties.Resources.FileDecryptedFail;
+				}
 			}
 		}
 
@@ -726,7 +757,7 @@ namespace EncryptingData
 			tabControlMain.SelectedTab = tabPageEncrypted;
 			if (!string.IsNullOrEmpty(textBoxDecrypted.Text))
 			{
-				this.textBoxEncryptedData.Text = Convert.ToBase64String(_encryptInfo.CreateEncryption(Encoding.ASCII.GetBytes(this.textBoxDecrypted.Text)));
+				this.textBoxEncryptedData.Text = Convert.ToBase64String(_encryptInfo.CreateEncryption(Encoding.UTF8.GetBytes(this.textBoxDecrypted.Text)));
 				this.textBoxDecrypted.Text = string.Empty;
 			}
 		}
@@ -785,7 +816,7 @@ namespace EncryptingData
 				_personalDetail.Pass = 1;
 			}
 
-			string data = Convert.ToBase64String(EncryptInfo.CreateEncryption(Encoding.ASCII.GetBytes(textBoxPass.Text.Trim()), _personalDetail.Salt, _personalDetail.SaltPass, _personalDetail.Pass));
+			string data = Convert.ToBase64String(EncryptInfo.CreateEncryption(Encoding.UTF8.GetBytes(textBoxPass.Text.Trim()), _personalDetail.Salt, _personalDetail.SaltPass, _personalDetail.Pass));
 			_personalDetail.AddItem(textBoxNickName.Text.Trim(), data);
 			if (UserSettings.SavePersonal(_personalDetail))
 			{
@@ -1120,7 +1151,7 @@ namespace EncryptingData
 								File.Delete(slctd_path);
 							}
 						}
-						_userInfo.FileList.Remove(fileListViewMain.SelectedFile);
+						_userInfo.FileList.Remove(treeFileView.SelectedNodeText);
 						statusLabelMain.Text = Properties.Resources.DeleteSuccess;
 						UserSettings.Save(_userInfo);
 						LoadFolderFiles();

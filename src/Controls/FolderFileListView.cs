@@ -17,7 +17,7 @@ namespace EncryptingData.Controls
     {
         private SelectionType _selectionType;
         private string _selectedFile;
-        private string _selectedFolder;
+        private string _selectedFolder = string.Empty;
 
         private IContainer components;
         private GroupBox groupBoxFileOptions;
@@ -72,8 +72,7 @@ namespace EncryptingData.Controls
         [Browsable(false)]
         public string SelectedFolderName
         {
-            // The field is null until the first selection change or ClearValues, so call this only
-            // after one of them has run.
+            // The field is empty until the first selection change.
             get { return _selectedFolder.Trim(); }
         }
 
@@ -99,7 +98,7 @@ namespace EncryptingData.Controls
 
         [Category("Appearance")]
         [Description("Edit the foreground color of the header bar title text.")]
-        [DefaultValue(typeof(Color), "Gainsboro")]
+        [DefaultValue(typeof(Color), "White")]
         public Color HeaderForeColor
         {
             get { return labelFolderTitle.ForeColor; }
@@ -598,7 +597,7 @@ namespace EncryptingData.Controls
                     }
 
                     //check to see if the item is hidden or not
-                    if (listViewMain.SelectedItems[0].SubItems[1].Text.Contains(Resources.Hidden))
+                    if (listViewMain.SelectedItems[0].SubItems.Count > 1 && listViewMain.SelectedItems[0].SubItems[1].Text.Contains(Resources.Hidden))
                     {
                         linkHideSelected.Text = Resources.UnhideLinkText;
                         linkHideSelected.Visible = true;

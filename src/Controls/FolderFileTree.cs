@@ -247,13 +247,14 @@ namespace EncryptingData.Controls
                     if (!viewFolders.SelectedNode.Equals(viewFolders.Nodes[0]))
                     {
                         string id = viewFolders.SelectedNode.Text;
-                        // Node text has the form "Name, Attributes", so the part before the first
-                        // comma is taken as the name. For example, "report.txt, Archive" gives
-                        // "report.txt".
+                        // Node text has the form "Name, Attributes". LoadTreeView keeps the name in
+                        // the node's Name, since a name may hold a comma; for a node without one the
+                        // part before the first comma is taken. For example, "report.txt, Archive"
+                        // gives "report.txt".
                         string[] vals = id.Split(new char[] { ',' });
                         if (vals.Length > 0)
                         {
-                            seltext = vals[0];
+                            seltext = string.IsNullOrEmpty(viewFolders.SelectedNode.Name) ? vals[0] : viewFolders.SelectedNode.Name;
                         }
                         else
                         {
@@ -329,7 +330,7 @@ namespace EncryptingData.Controls
                 // node added by AddNode without a comma disables the item.
                 if (vals.Length > 1)
                 {
-                    if (!vals[1].Contains(Resources.Hidden))
+                    if (!value.Substring(e.Node.Name.Length).Contains(Resources.Hidden))
                     {
                         hideFileContext.Text = Resources.HideLinkText;
                         hideFileContext.Enabled = true;
@@ -424,6 +425,7 @@ namespace EncryptingData.Controls
                 {
                     string[] data = { item.Name, item.Attributes.ToString(), string.Format("{0}, {1}", item.CreationTime.ToShortDateString(), item.CreationTime.ToShortTimeString()) };
                     current = new TreeNode(string.Format("{0}, {1}", data[0], data[1]), 0, 1);
+                    current.Name = item.Name;
                     // Contains compares node instances, not text, so a freshly built node is never
                     // found. Same-named entries from different subfolders each get their own node.
                     if (!viewFolders.Nodes[0].Nodes.Contains(current))
@@ -438,6 +440,7 @@ namespace EncryptingData.Controls
                 {
                     string[] data = { item.Name, item.Attributes.ToString(), string.Format("{0}, {1}", item.CreationTime.ToShortDateString(), item.CreationTime.ToShortTimeString()) };
                     current = new TreeNode(string.Format("{0}, {1}", data[0], data[1]), 2, 2);
+                    current.Name = item.Name;
                     if (!viewFolders.Nodes[0].Nodes.Contains(current))
                     {
                         viewFolders.Nodes[0].Nodes.Add(current);

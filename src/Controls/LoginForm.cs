@@ -22,7 +22,7 @@ namespace EncryptingData.Controls
                 set { _password = value; }
             }
 
-            [DefaultValue(true)]
+            [DefaultValue(false)]
             [Browsable(true)]
             public bool AllowRecover 
             {
@@ -279,6 +279,8 @@ namespace EncryptingData.Controls
                                         MessageBoxButtons.OK, 
                                         MessageBoxIcon.Information,
                                         MessageBoxDefaultButton.Button1);
+                                recoverFormControl.Dispose();
+                                recoverForm.Dispose();
                                 return;
                             }
                         }
@@ -289,6 +291,8 @@ namespace EncryptingData.Controls
                                         MessageBoxButtons.OK, 
                                         MessageBoxIcon.Information,
                                         MessageBoxDefaultButton.Button1);
+                            recoverFormControl.Dispose();
+                            recoverForm.Dispose();
                             return;
                         }
 
@@ -378,6 +382,7 @@ namespace EncryptingData.Controls
                 this.linkRecover.TabIndex = 6;
                 this.linkRecover.TabStop = true;
                 this.linkRecover.Text = "Recover Forgotten Password";
+                this.linkRecover.Visible = false;
                 this.linkRecover.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkRecover_LinkClicked);
                 // 
                 // buttonExit

@@ -200,7 +200,7 @@ namespace EncryptingData.Dialogs
             }
             else
             {
-                this.errorProviderMain.SetError(this.buttonCancel, Resources.ApplicationPassword);
+                this.errorProviderMain.SetError(this.textBoxSaltConfirm, Resources.ApplicationPassword);
             }
         }
 

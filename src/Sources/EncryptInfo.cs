@@ -28,8 +28,8 @@ namespace EncryptingData.Sources
             if (string.IsNullOrEmpty(saltPass))
                 throw new ArgumentNullException("saltPass");
 
-            this._salt = Encoding.ASCII.GetBytes(salt);
-            this._saltPass = Encoding.ASCII.GetBytes(saltPass);
+            this._salt = Encoding.UTF8.GetBytes(salt);
+            this._saltPass = Encoding.UTF8.GetBytes(saltPass);
 
             if (this.Iterations <= 0)
                 this._iterations = 1;
@@ -43,7 +43,7 @@ namespace EncryptingData.Sources
             if (string.IsNullOrEmpty(saltPass))
                 throw new ArgumentNullException("saltPass");
 
-            if (_encryptInfo == null)
+            if (_encryptInfo == null || Encoding.UTF8.GetString(_encryptInfo._salt) != salt || Encoding.UTF8.GetString(_encryptInfo._saltPass) != saltPass)
                 _encryptInfo = new EncryptInfo(salt, saltPass);
 
             return _encryptInfo;
@@ -160,7 +160,7 @@ namespace EncryptingData.Sources
                 byte[] result = new byte[0];
                 result = rMang.CreateDecryptor().TransformFinalBlock(data_bytes, 0, data_bytes.Length);
                 rMang.Clear();
-                return Encoding.ASCII.GetString(result);
+                return Encoding.UTF8.GetString(result);
             }
             catch (CryptographicException)
             {
@@ -203,7 +203,7 @@ namespace EncryptingData.Sources
                 byte[] result = new byte[0];
                 result = rMang.CreateDecryptor().TransformFinalBlock(data_bytes, 0, data_bytes.Length);
                 rMang.Clear();
-                return Encoding.ASCII.GetString(result);
+                return Encoding.UTF8.GetString(result);
             }
             catch (CryptographicException)
             {
@@ -246,7 +246,7 @@ namespace EncryptingData.Sources
                 byte[] result = new byte[0];
                 result = rMang.CreateDecryptor().TransformFinalBlock(data_bytes, 0, data_bytes.Length);
                 rMang.Clear();
-                return Encoding.ASCII.GetString(result);
+                return Encoding.UTF8.GetString(result);
             }
             catch (CryptographicException)
             {

@@ -109,8 +109,9 @@ namespace EncryptingData.Sources
             }
 
             
-            // The attributes and rules here go on the parent defaultPath, which must already
-            // exist; the new subdirectory only gets Ds when it is created.
+            // The subdirectory is created below defaultPath, which must already exist; the
+            // attributes and rules here then go on the new subdirectory.
+            NewDirInfo = NewDirInfo.CreateSubdirectory(newName, Ds);
             if (isHidden)
             {
                 NewDirInfo.Attributes = FileAttributes.Hidden | FileAttributes.Encrypted;
@@ -125,9 +126,6 @@ namespace EncryptingData.Sources
             }
             
 
-            NewDirInfo.CreateSubdirectory(newName, Ds);
-
-            // This is the parent directory, not the subdirectory just created.
             return NewDirInfo;
         }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Specialized;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -175,6 +177,7 @@ namespace EncryptingData.Sources
                 return detail;
             }
             var bFormat = new BinaryFormatter();
+            bFormat.Binder = new PersonalFileBinder();
             using (Stream stream = new FileStream(String.Format("{0}\\{1}", path, _serialDictionaryFile), FileMode.OpenOrCreate, FileAccess.ReadWrite))
             {
                 try
@@ -230,12 +233,12 @@ namespace EncryptingData.Sources
         internal static EncryptFile LoadCustomFile(String path)
         {
             var detail = new EncryptFile();
-            if (String.IsNullOrEmpty(path))
+            if (String.IsNullOrEmpty(path) || !File.Exists(path))
             {
                 return detail;
             }
 
-            using (Stream stream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite))
+            using (Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 try
                 {
@@ -283,6 +286,19 @@ namespace EncryptingData.Sources
                     return type;
                 }
                 throw new SerializationException("Unexpected type in custom file.");
+            }
+        }
+
+        private sealed class PersonalFileBinder : SerializationBinder
+        {
+            public override Type BindToType(String assemblyName, String typeName)
+            {
+                var type = Type.GetType(String.Format("{0}, {1}", typeName, assemblyName));
+                if (type == typeof (PersonalCollection) || type == typeof (StringDictionary) || type == typeof (Hashtable))
+                {
+                    return type;
+                }
+                throw new SerializationException("Unexpected type in personal file.");
             }
         }
         #endregion

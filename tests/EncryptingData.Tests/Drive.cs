@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -170,6 +171,27 @@ namespace EncryptingData.Tests
         public static void Link(object form, string handler, string link)
         {
             Call(form, handler, form, new LinkLabelLinkClickedEventArgs(Get<LinkLabel>(form, link).Links[0]));
+        }
+
+        /// <summary>Answers the next file dialog as a user does: types the path and presses Save or Open.</summary>
+        public static void AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 200, Enabled = true };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog != null)
+                {
+                    timer.Dispose();
+                    ControlsOf(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    ControlsOf(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                }
+            };
+        }
+
+        private static IEnumerable<Control> ControlsOf(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(ControlsOf(c)));
         }
     }
 }

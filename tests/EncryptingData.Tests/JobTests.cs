@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -68,6 +69,12 @@ namespace EncryptingData.Tests
                 MainForm next = Start();
                 Assert.True(SignedIn(next));
 
+                // Data put in the encrypted box is saved before anything was encrypted.
+                Get<TextBox>(next, "textBoxEncryptedData").Text = Convert.ToBase64String(new byte[16]);
+                AnswerFileDialog(scratch.PathOf("kept.enc"));
+                Click(next, "encryptedToolStripMenuItem");
+                Assert.Equal(new byte[16], UserSettings.LoadCustomFile(scratch.PathOf("kept.enc")).Data);
+
                 Click(next, "signOutToolStripMenuItem");
                 Assert.False(SignedIn(next));
                 Assert.True(next.Controls.Contains(Get<LoginForm>(next, "_loginControl")));
@@ -83,6 +90,15 @@ namespace EncryptingData.Tests
                 LoginForm login = Get<LoginForm>(Start(), "_loginControl");
                 Assert.Equal("Pet name?", login.Question);
                 Assert.Equal("secret1", login.Password);
+                Assert.True(login.AllowRecover);
+                Assert.True(Get<LinkLabel>(login, "linkRecover").Visible);
+
+                // A sign-in screen with no question offers no recovery.
+                var plain = new LoginForm();
+                var host = new Form();
+                host.Controls.Add(plain);
+                host.Show();
+                Assert.Equal(plain.AllowRecover, Get<LinkLabel>(plain, "linkRecover").Visible);
 
                 // The dialog that LoginForm builds around RecoverForm; its answer is compared with
                 // the stored one, ignoring case.
@@ -109,19 +125,23 @@ namespace EncryptingData.Tests
                 TextBox plain = Get<TextBox>(form, "textBoxDecrypted");
                 TextBox encrypted = Get<TextBox>(form, "textBoxEncryptedData");
 
-                plain.Text = "Hello world";
+                plain.Text = "Héllo wörld";
                 Click(form, "encryptTextMenuItem");
                 Assert.Equal("", plain.Text);
-                Assert.NotEqual("Hello world", Encoding.ASCII.GetString(Convert.FromBase64String(encrypted.Text)));
+                Assert.NotEqual("Héllo wörld", Encoding.UTF8.GetString(Convert.FromBase64String(encrypted.Text)));
 
                 Link(form, "btnDecrypt_LinkClicked", "btnDecrypt");
-                Assert.Equal("Hello world", plain.Text);
+                Assert.Equal("Héllo wörld", plain.Text);
                 Assert.Equal("", encrypted.Text);
 
                 Link(form, "btnEncrypt_LinkClicked", "btnEncrypt");
                 Click(form, "clearAllToolStripMenuItem");
                 Assert.Equal("", plain.Text);
                 Assert.Equal("", encrypted.Text);
+
+                // Each shortcut, Clear All's among them, belongs to one menu item only.
+                Keys[] shortcuts = MenuItems(Get<MenuStrip>(form, "menuStripMain").Items).Select(i => i.ShortcutKeys).Where(k => k != Keys.None).ToArray();
+                Assert.Equal(shortcuts.Distinct().Count(), shortcuts.Length);
             }
         }
 
@@ -154,12 +174,21 @@ namespace EncryptingData.Tests
                 Get<TextBox>(form, "textBoxDecrypted").Text = "Hello world";
                 Click(form, "encryptTextMenuItem");
 
-                // File > Save > Encrypted Data, after its file dialog.
-                EncryptInfo info = Get<EncryptInfo>(form, "_encryptInfo");
                 string path = scratch.PathOf("hello.enc");
-                var file = new EncryptFile { Data = Convert.FromBase64String(Get<TextBox>(form, "textBoxEncryptedData").Text), Passes = info.Iterations, SaltUsed = info.CurrentSalt(), SaltPassUsed = info.CurrentSaltPass() };
-                Assert.True(UserSettings.SaveCustomFile(path, file));
+                AnswerFileDialog(path);
+                Click(form, "encryptedToolStripMenuItem");
+                Assert.Equal(Properties.Resources.FileSaved, Get<ToolStripStatusLabel>(form, "statusLabelMain").Text);
                 Click(form, "clearAllToolStripMenuItem");
+
+                // A file that is no .enc file leaves a message in the encrypted box, which neither
+                // decrypts nor saves.
+                File.WriteAllText(scratch.PathOf("junk.enc"), "junk");
+                Call(form, "DecryptSavedFile", scratch.PathOf("junk.enc"));
+                Click(form, "decryptTextMenuItem");
+                Assert.Equal(Properties.Resources.FileDecryptedFail, Get<ToolStripStatusLabel>(form, "statusLabelMain").Text);
+                AnswerFileDialog(scratch.PathOf("message.enc"));
+                Click(form, "encryptedToolStripMenuItem");
+                Assert.Equal(Properties.Resources.MissingDataToSaveEncrypted, Get<ToolStripStatusLabel>(form, "statusLabelMain").Text);
 
                 // File > Open > For Decryption, after its file dialog.
                 Call(form, "DecryptSavedFile", path);
@@ -203,7 +232,7 @@ namespace EncryptingData.Tests
                 ListView list = Get<ListView>(form, "listViewPersonal");
 
                 Get<TextBox>(form, "textBoxNickName").Text = "Gmail";
-                Get<TextBox>(form, "textBoxPass").Text = "mail-pass-42";
+                Get<TextBox>(form, "textBoxPass").Text = "mail-päss-42";
                 Link(form, "linkAddPersonal_LinkClicked", "linkAddPersonal");
                 Assert.Equal(Properties.Resources.NickNameSaveSuccess, Get<ToolStripStatusLabel>(form, "statusLabelMain").Text);
                 Assert.Equal("", Get<TextBox>(form, "textBoxPass").Text);
@@ -211,7 +240,7 @@ namespace EncryptingData.Tests
 
                 list.Items[0].Selected = true;
                 Click(form, "copyMenuItem");
-                Assert.Equal("mail-pass-42", Get<TextBox>(form, "textBoxDecrypted").Text);
+                Assert.Equal("mail-päss-42", Get<TextBox>(form, "textBoxDecrypted").Text);
 
                 Get<TextBox>(form, "textBoxNickName").Text = "Bank";
                 typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<LinkLabel>(form, "linkLabelClearFields"), new object[] { new LinkLabelLinkClickedEventArgs(Get<LinkLabel>(form, "linkLabelClearFields").Links[0]) });
@@ -239,11 +268,18 @@ namespace EncryptingData.Tests
                 // Add New File and Create New Folder, after their dialogs.
                 File.Copy(scratch.PathOf("a.txt"), Path.Combine(personal, "a.txt"));
                 Assert.NotNull(FileSystem.CreateFileSecurity(Path.Combine(personal, "a.txt"), false));
-                Assert.NotNull(FileSystem.CreateSubDirectory(personal, "Stuff", false));
+                Assert.Equal(Path.Combine(personal, "Stuff"), FileSystem.CreateSubDirectory(personal, "Stuff", false).FullName);
                 Call(form, "LoadFolderFiles");
 
                 ListView list = Get<ListView>(Get<FolderFileListView>(form, "fileListViewMain"), "listViewMain");
                 Assert.Equal(new[] { "Stuff", "a.txt" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+
+                // The row that Create New Folder adds before the list is loaded again can be selected.
+                Get<FolderFileListView>(form, "fileListViewMain").AddListItems("Docs", 1);
+                list.Items[2].Selected = true;
+                Assert.Equal("Docs", Get<FolderFileListView>(form, "fileListViewMain").SelectedFolderName);
+                Assert.True(Get<LinkLabel>(Get<FolderFileListView>(form, "fileListViewMain"), "linkHideSelected").Visible);
+                Call(form, "LoadFolderFiles");
                 TreeView tree = Get<TreeView>(Get<FolderFileTree>(form, "treeFileView"), "viewFolders");
                 Assert.Equal(2, tree.Nodes[0].Nodes.Count);
 
@@ -269,25 +305,43 @@ namespace EncryptingData.Tests
                     FirstRun(scratch);
                     string personal = UserSettings.Load().CustomPath;
                     File.WriteAllText(Path.Combine(personal, "a.txt"), "alpha");
+                    File.WriteAllText(Path.Combine(personal, "b, c.txt"), "beta");
                     MainForm form = Start("secret1");
-                    Get<ListView>(Get<FolderFileListView>(form, "fileListViewMain"), "listViewMain").Items[0].Selected = true;
-
-                    // A "could not be opened" message is closed, so that the test fails instead of waiting.
-                    var closer = new Timer { Interval = 500, Enabled = true };
-                    closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-                    Call(form, "fileListViewMain_OpenFileContextClick", form, EventArgs.Empty);
-                    closer.Dispose();
-                    for (int wait = 0; wait < 100 && !File.Exists(scratch.PathOf("opened")); wait++)
+                    Func<string, string> opened = handler =>
                     {
-                        System.Threading.Thread.Sleep(100);
-                    }
-                    Assert.Equal(personal + "/a.txt", File.ReadAllText(scratch.PathOf("opened")).TrimEnd('\n'));
+                        // A "could not be opened" message is closed, so that the test fails instead of waiting.
+                        File.Delete(scratch.PathOf("opened"));
+                        var closer = new Timer { Interval = 500, Enabled = true };
+                        closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                        Call(form, handler, form, EventArgs.Empty);
+                        closer.Dispose();
+                        for (int wait = 0; wait < 100 && !File.Exists(scratch.PathOf("opened")); wait++)
+                        {
+                            System.Threading.Thread.Sleep(100);
+                        }
+                        return File.ReadAllText(scratch.PathOf("opened")).TrimEnd('\n');
+                    };
+
+                    // Open Location with nothing selected yet opens the personal folder.
+                    Assert.Equal(personal, opened("fileListViewMain_LocationContextClick"));
+
+                    Get<ListView>(Get<FolderFileListView>(form, "fileListViewMain"), "listViewMain").Items.Cast<ListViewItem>().First(i => i.Text == "a.txt").Selected = true;
+                    Assert.Equal(personal + "/a.txt", opened("fileListViewMain_OpenFileContextClick"));
+
+                    TreeView tree = Get<TreeView>(Get<FolderFileTree>(form, "treeFileView"), "viewFolders");
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("b, c.txt"));
+                    Assert.Equal(personal + "/b, c.txt", opened("treeFileView_FileContextClick"));
                 }
                 finally
                 {
                     Environment.SetEnvironmentVariable("PATH", path);
                 }
             }
+        }
+
+        private static IEnumerable<ToolStripMenuItem> MenuItems(ToolStripItemCollection items)
+        {
+            return items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(MenuItems(i.DropDownItems)));
         }
 
         [Fact]
@@ -326,6 +380,9 @@ namespace EncryptingData.Tests
                 Get<SplitContainer>(form, "splitContainerMain").SplitterDistance = 231;
 
                 Call(form, "exitToolStripMenuItem_Click", form, EventArgs.Empty);
+                // Application.Exit leaves a quit for the next message loop; it is taken here, so that
+                // it does not close a later test's file dialog.
+                Application.DoEvents();
                 Properties.Settings.Default.Reload();
                 MainForm next = Start("secret1");
                 list = Get<ListView>(Get<FolderFileListView>(next, "fileListViewMain"), "listViewMain");

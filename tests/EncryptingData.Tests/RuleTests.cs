@@ -37,6 +37,12 @@ namespace EncryptingData.Tests
                 Assert.Equal(EncryptInfo.CreateEncryption(Encoding.ASCII.GetBytes("hello"), Salt, SaltPass, 1), viaInstance);
                 Assert.Equal("hello", info.RetreiveValue(Convert.ToBase64String(viaInstance)));
                 Assert.Null(info.RetreiveValue("not base64!"));
+
+                // Another password, as the Settings dialog gives it, gets its own key, also where
+                // the passwords differ only in letters outside ASCII.
+                byte[] first = EncryptInfo.Instance("pässwörd", "pässwörd".PadRight(80, '_')).CreateEncryption(Encoding.ASCII.GetBytes("hello"));
+                byte[] second = EncryptInfo.Instance("püsswürd", "püsswürd".PadRight(80, '_')).CreateEncryption(Encoding.ASCII.GetBytes("hello"));
+                Assert.NotEqual(first, second);
             }
         }
 
@@ -61,6 +67,18 @@ namespace EncryptingData.Tests
                 EncryptFile missing = UserSettings.LoadCustomFile(scratch.PathOf("missing.enc"));
                 Assert.Null(missing.Data);
                 Assert.Equal(new[] { EncryptAttribute.Encrypted, EncryptAttribute.Hidden }, missing.FileAttributes);
+                Assert.False(File.Exists(scratch.PathOf("missing.enc")));
+
+                // A personal list read from a given folder: its own file, and a foreign one.
+                var personal = new PersonalCollection { Pass = 2 };
+                personal.AddItem("gmail", "c2VjcmV0");
+                Assert.True(UserSettings.SavePersonal(personal, scratch.PathOf("")));
+                Assert.Equal("c2VjcmV0", UserSettings.LoadPersonal(scratch.PathOf("")).GetValue("gmail"));
+                using (var stream = File.Create(scratch.PathOf("InfoSettings.set")))
+                {
+                    new BinaryFormatter().Serialize(stream, new List<string> { "not", "a", "PersonalCollection" });
+                }
+                Assert.Equal("", UserSettings.LoadPersonal(scratch.PathOf("")).GetValue("gmail"));
             }
         }
 
@@ -99,6 +117,12 @@ namespace EncryptingData.Tests
                 Call(detail, "FirstRunForm_FormClosing", detail, closing);
                 Assert.False(closing.Cancel);
                 Assert.Equal("secret1".PadRight(80, '_'), detail.SaltPass);
+
+                // Save with both password boxes left empty.
+                var empty = new FirstRunForm { DialogResult = DialogResult.OK };
+                closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Call(empty, "FirstRunForm_FormClosing", empty, closing);
+                Assert.True(closing.Cancel);
             }
         }
 
