@@ -64,7 +64,7 @@ namespace EncryptingData
 			this.statusLabelMain = new System.Windows.Forms.ToolStripStatusLabel();
 			this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
 			this.contextMenuPersonal = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.decryptPersonalMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripSeparator();
 			this.refreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem9 = new System.Windows.Forms.ToolStripSeparator();
@@ -389,7 +389,7 @@ namespace EncryptingData
 			// 
 			this.contextMenuPersonal.Enabled = false;
 			this.contextMenuPersonal.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.copyMenuItem,
+			this.decryptPersonalMenuItem,
 			this.toolStripMenuItem8,
 			this.refreshMenuItem,
 			this.toolStripMenuItem9,
@@ -397,13 +397,13 @@ namespace EncryptingData
 			this.contextMenuPersonal.Name = "contextMenuPersonal";
 			this.contextMenuPersonal.Size = new System.Drawing.Size(169, 82);
 			// 
-			// copyMenuItem
+			// decryptPersonalMenuItem
 			// 
-			this.copyMenuItem.Enabled = false;
-			this.copyMenuItem.Name = "copyMenuItem";
-			this.copyMenuItem.Size = new System.Drawing.Size(168, 22);
-			this.copyMenuItem.Text = "Decryp&t Password";
-			this.copyMenuItem.Click += new System.EventHandler(this.decryptPersonalMenuItem_Click);
+			this.decryptPersonalMenuItem.Enabled = false;
+			this.decryptPersonalMenuItem.Name = "decryptPersonalMenuItem";
+			this.decryptPersonalMenuItem.Size = new System.Drawing.Size(168, 22);
+			this.decryptPersonalMenuItem.Text = "Decryp&t Password";
+			this.decryptPersonalMenuItem.Click += new System.EventHandler(this.decryptPersonalMenuItem_Click);
 			// 
 			// toolStripMenuItem8
 			// 
@@ -922,7 +922,7 @@ namespace EncryptingData
 		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem6;
 		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem7;
 		private System.Windows.Forms.ContextMenuStrip contextMenuPersonal;
-		private System.Windows.Forms.ToolStripMenuItem copyMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem decryptPersonalMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem8;
 		private System.Windows.Forms.ToolStripMenuItem refreshMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem9;

@@ -211,7 +211,7 @@ namespace EncryptingData.Controls
             this.Name = "FolderFileTree";
             this.Padding = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.Size = new System.Drawing.Size(200, 400);
-            this.Load += new System.EventHandler(this.FolderFileView_Load);
+            this.Load += new System.EventHandler(this.FolderFileTree_Load);
             this.contextMenuTreeView.ResumeLayout(false);
             this.ResumeLayout(false);
         }
@@ -302,7 +302,7 @@ namespace EncryptingData.Controls
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-        private void FolderFileView_Load(object sender, EventArgs e)
+        private void FolderFileTree_Load(object sender, EventArgs e)
         {
             // Expands the root on load so its children are visible without a click.
             viewFolders.ExpandAll();

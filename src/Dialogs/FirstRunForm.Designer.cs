@@ -230,7 +230,7 @@ namespace EncryptingData.Dialogs
             0,
             0,
             0});
-            this.numericUpDown.ValueChanged += new System.EventHandler(this.trackBarMain_Scroll);
+            this.numericUpDown.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             this.checkAlwaysSign.AutoSize = true;
             this.checkAlwaysSign.Font = new System.Drawing.Font("Tahoma", 9.25F, System.Drawing.FontStyle.Italic);
             this.checkAlwaysSign.Location = new System.Drawing.Point(516, 96);

@@ -204,7 +204,7 @@ namespace EncryptingData.Dialogs
             }
         }
 
-        private void trackBarMain_Scroll(object sender, EventArgs e)
+        private void numericUpDown_ValueChanged(object sender, EventArgs e)
         {
             // This is wired to numericUpDown.ValueChanged, so it also runs when Iterate or
             // SetFields set the value in code.

@@ -239,7 +239,7 @@ namespace EncryptingData.Tests
                 Assert.Equal("gmail", Assert.Single(list.Items.Cast<ListViewItem>()).Text);
 
                 list.Items[0].Selected = true;
-                Click(form, "copyMenuItem");
+                Click(form, "decryptPersonalMenuItem");
                 Assert.Equal("mail-päss-42", Get<TextBox>(form, "textBoxDecrypted").Text);
 
                 Get<TextBox>(form, "textBoxNickName").Text = "Bank";
