@@ -315,24 +315,24 @@ namespace EncryptingData
 			if (listViewPersonal.SelectedItems.Count > 0 && listViewPersonal.SelectedIndices.Count > 0)
 			{
 				//Datum where to load password acquired
-				string personalPassPersonal = string.Empty;
+				string personalPass = string.Empty;
 				try
 				{
-					personalPassPersonal = listViewPersonal.Items[listViewPersonal.SelectedIndices[0]].SubItems[1].Text.Trim();
+					personalPass = listViewPersonal.Items[listViewPersonal.SelectedIndices[0]].SubItems[1].Text.Trim();
 				}
 				finally
 				{
 					//Clean Encrypted field
 					textBoxEncryptedData.Clear();
 
-					textBoxEncryptedData.Text = personalPassPersonal;
+					textBoxEncryptedData.Text = personalPass;
 					if (_personalDetail == null)
 					{
 						LoadPersonalDetail();
 					}
 					//Decrypt acquire item
 					textBoxDecrypted.Clear();
-					textBoxDecrypted.Text = EncryptInfo.RetreiveValue(Convert.FromBase64String(personalPassPersonal), _personalDetail.Salt, _personalDetail.SaltPass, _personalDetail.Pass);
+					textBoxDecrypted.Text = EncryptInfo.RetreiveValue(Convert.FromBase64String(personalPass), _personalDetail.Salt, _personalDetail.SaltPass, _personalDetail.Pass);
 					tabControlMain.SelectedTab = tabPageEncrypted;
 				}
 			}
@@ -987,21 +987,21 @@ namespace EncryptingData
 					try
 					{
 						//Delete the file and save removed from the user settings file
-						string slctd_path = string.Empty;
+						string selectedPath = string.Empty;
 						if (fileListViewMain.Selection == SelectionType.File)
 						{
-							slctd_path = string.Format("{0}\\{1}", _userInfo.CustomPath, fileListViewMain.SelectedFile);
-							if (File.Exists(slctd_path))
+							selectedPath = string.Format("{0}\\{1}", _userInfo.CustomPath, fileListViewMain.SelectedFile);
+							if (File.Exists(selectedPath))
 							{
-								File.Delete(slctd_path);
+								File.Delete(selectedPath);
 							}
 						}
 						else
 						{
-							slctd_path = string.Format("{0}\\{1}", _userInfo.CustomPath, fileListViewMain.SelectedFolderName);
-							if (Directory.Exists(slctd_path))
+							selectedPath = string.Format("{0}\\{1}", _userInfo.CustomPath, fileListViewMain.SelectedFolderName);
+							if (Directory.Exists(selectedPath))
 							{
-								Directory.Delete(slctd_path, true);
+								Directory.Delete(selectedPath, true);
 							}
 						}
 						_userInfo.FileList.Remove(fileListViewMain.SelectedFile);
@@ -1142,13 +1142,13 @@ namespace EncryptingData
 					try
 					{
 						//Delete the file and save removed from the user settings file
-						string slctd_path = string.Empty;
+						string selectedPath = string.Empty;
 						if (treeFileView.Selection == SelectionType.File)
 						{
-							slctd_path = string.Format("{0}\\{1}", _userInfo.CustomPath, treeFileView.SelectedNodeText);
-							if (File.Exists(slctd_path))
+							selectedPath = string.Format("{0}\\{1}", _userInfo.CustomPath, treeFileView.SelectedNodeText);
+							if (File.Exists(selectedPath))
 							{
-								File.Delete(slctd_path);
+								File.Delete(selectedPath);
 							}
 						}
 						_userInfo.FileList.Remove(treeFileView.SelectedNodeText);

@@ -246,12 +246,12 @@ namespace EncryptingData.Controls
                     // The root node yields an empty name, as does having no selection.
                     if (!viewFolders.SelectedNode.Equals(viewFolders.Nodes[0]))
                     {
-                        string id = viewFolders.SelectedNode.Text;
+                        string nodeText = viewFolders.SelectedNode.Text;
                         // Node text has the form "Name, Attributes". LoadTreeView keeps the name in
                         // the node's Name, since a name may hold a comma; for a node without one the
                         // part before the first comma is taken. For example, "report.txt, Archive"
                         // gives "report.txt".
-                        string[] vals = id.Split(new char[] { ',' });
+                        string[] vals = nodeText.Split(new char[] { ',' });
                         if (vals.Length > 0)
                         {
                             seltext = string.IsNullOrEmpty(viewFolders.SelectedNode.Name) ? vals[0] : viewFolders.SelectedNode.Name;

@@ -180,12 +180,12 @@ namespace EncryptingData.Sources
 
             FileSystemInfo[] infos = di.GetFileSystemInfos();
 
-            List<string> PasswordList = new List<string>(infos.Length);
+            List<string> paths = new List<string>(infos.Length);
             foreach (FileSystemInfo info in infos)
             {
-                PasswordList.Add(info.FullName);
+                paths.Add(info.FullName);
             }
-            return PasswordList.ToArray();
+            return paths.ToArray();
         }
     }
 }

@@ -107,7 +107,7 @@ namespace EncryptingData.Sources
             var l = info.GetValue("list", typeof (List<string>));
             var h = info.GetValue("hide", typeof (Boolean));
             var ap = info.GetValue("ap", typeof (Byte[]));
-            var ap1 = info.GetValue("encFile", typeof (EncryptFile));
+            var ef = info.GetValue("encFile", typeof (EncryptFile));
             var v = info.GetValue("v", typeof (Validation));
 
             if (v != null)
@@ -119,9 +119,9 @@ namespace EncryptingData.Sources
                 _validation = null;
             }
 
-            if (ap1 != null)
+            if (ef != null)
             {
-                _applicationData = (EncryptFile) ap1;
+                _applicationData = (EncryptFile) ef;
             }
             else
             {

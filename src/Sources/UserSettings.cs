@@ -244,15 +244,15 @@ namespace EncryptingData.Sources
                 {
                     var bFormat = new BinaryFormatter();
                     bFormat.Binder = new CustomFileBinder();
-                    object detail1 = bFormat.Deserialize(stream);
+                    object loaded = bFormat.Deserialize(stream);
 
-                    if (detail1 == null)
+                    if (loaded == null)
                     {
                         return detail;
                     }
                     try
                     {
-                        detail = (EncryptFile) detail1;
+                        detail = (EncryptFile) loaded;
                         return detail;
                     }
                     catch (InvalidCastException)
