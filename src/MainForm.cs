@@ -131,7 +131,6 @@ namespace EncryptingData
 				else
 				{
 					byte[] user = EncryptInfo.CreateEncryption(System.Text.Encoding.ASCII.GetBytes(_loginControl.UserPass.Trim()), _userInfo.ApplicationData.SaltUsed, _userInfo.ApplicationData.SaltPassUsed, _userInfo.ApplicationData.Passes);
-					string valid = EncryptInfo.RetreiveValue(_userInfo.ApplicationData.Data, _userInfo.ApplicationData.SaltUsed, _userInfo.ApplicationData.SaltPassUsed, _userInfo.ApplicationData.Passes);
 					string _user = Convert.ToBase64String(user);
 					string _app = Convert.ToBase64String(salt_app);
 
@@ -384,8 +383,7 @@ namespace EncryptingData
 				_encryptInfo = EncryptInfo.Instance(_salt, _saltPass);
 			}
 			//Load data information
-			EncryptFile saved = new EncryptFile();
-			saved = UserSettings.LoadCustomFile(open);
+			EncryptFile saved = UserSettings.LoadCustomFile(open);
 			textBoxDecrypted.Clear();
 			string fileContent = EncryptInfo.RetreiveValue(saved.Data, saved.SaltUsed, saved.SaltPassUsed, saved.Passes);
 			if (string.IsNullOrEmpty(fileContent))
@@ -430,16 +428,10 @@ namespace EncryptingData
 
 		private void LoadPersonalDetail()
 		{
-			if (_personalDetail == null)
-			{
-				_personalDetail = new PersonalCollection();
-			}
-
 			_personalDetail = UserSettings.LoadPersonal();
 			object strDict = _personalDetail.GetDictionary();
 			if (strDict != null)
 			{
-				StringDictionary sDict = (StringDictionary)strDict;
 				if (listViewPersonal.Items.Count > 0)
 				{
 					listViewPersonal.Items.Clear();
@@ -452,8 +444,7 @@ namespace EncryptingData
 					string[] lines = personal.Split('\n');
 					foreach (string line in lines)
 					{
-						char[] split = new[] { ',' };
-						item = new ListViewItem(line.Split(split));
+						item = new ListViewItem(line.Split(','));
 						listViewPersonal.Items.Add(item);
 					}
 				}
@@ -545,12 +536,8 @@ namespace EncryptingData
 					_userInfo.CustomPath = detail.FolderPath;
 					_userInfo.AlwaysSignedIn = detail.AlwaysSignedIn;
 					_userInfo.UserName = Environment.UserName.Trim();
-					//Copy files if any
-					if (_userInfo.FileList != null)
-					{
-						_userInfo.FileList = _userInfo.FileList;
-					}
-					else
+					//Keep the file list, or start one
+					if (_userInfo.FileList == null)
 					{
 						_userInfo.FileList = new List<String>();
 					}

@@ -28,8 +28,7 @@ namespace EncryptingData
         {
             WriteToLog(e.Exception.Message);
 
-            DialogResult dr = DialogResult.Cancel;
-            dr = MessageBox.Show(Properties.Resources.AppThreadException, Application.ProductName, MessageBoxButtons.RetryCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+            DialogResult dr = MessageBox.Show(Properties.Resources.AppThreadException, Application.ProductName, MessageBoxButtons.RetryCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
             if (dr == DialogResult.Retry)
             {
                 Application.Restart();

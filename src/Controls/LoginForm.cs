@@ -107,9 +107,8 @@ namespace EncryptingData.Controls
                 get { return textBoxConfirmPassword.Visible; }
                 set
                 {
-                    bool showFields = value;
-                    textBoxConfirmPassword.Visible = showFields;
-                    labelConfirm.Visible = showFields;
+                    textBoxConfirmPassword.Visible = value;
+                    labelConfirm.Visible = value;
                     Invalidate(true);
                 }
             }

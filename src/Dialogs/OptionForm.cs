@@ -119,10 +119,9 @@ namespace EncryptingData.Dialogs
             {
                 if (comboBoxColors.SelectedItem != null)
                 {
-                    object result = new object();
                     // Items come only from Enum.GetNames(KnownColor), so every selected item
                     // parses back to a KnownColor.
-                    result = Enum.Parse(typeof(KnownColor),
+                    object result = Enum.Parse(typeof(KnownColor),
                         comboBoxColors.SelectedItem.ToString());
 
                     if (result != null)

@@ -67,12 +67,10 @@ namespace EncryptingData.Sources
             try
             {
                 Rfc2898DeriveBytes rCryp = new Rfc2898DeriveBytes(_salt, _saltPass, _iterations);
-                byte[] Textsal = data;
                 rMang = new RijndaelManaged();
                 rMang.Key = rCryp.GetBytes(rMang.KeySize / 8);
                 rMang.IV = rCryp.GetBytes(rMang.BlockSize / 8);
-                byte[] result = new byte[0];
-                result = rMang.CreateEncryptor().TransformFinalBlock(Textsal, 0, Textsal.Length);
+                byte[] result = rMang.CreateEncryptor().TransformFinalBlock(data, 0, data.Length);
                 rMang.Clear();
                 return result;
             }
@@ -110,12 +108,10 @@ namespace EncryptingData.Sources
             try
             {
                 Rfc2898DeriveBytes rCryp = new Rfc2898DeriveBytes(salt, saltPass, pass);
-                byte[] Textsal = data;
                 rMang = new RijndaelManaged();
                 rMang.Key = rCryp.GetBytes(rMang.KeySize / 8);
                 rMang.IV = rCryp.GetBytes(rMang.BlockSize / 8);
-                byte[] result = new byte[0];
-                result = rMang.CreateEncryptor().TransformFinalBlock(Textsal, 0, Textsal.Length);
+                byte[] result = rMang.CreateEncryptor().TransformFinalBlock(data, 0, data.Length);
                 rMang.Clear();
                 return result;
             }
@@ -157,8 +153,7 @@ namespace EncryptingData.Sources
                 rMang = new RijndaelManaged();
                 rMang.Key = rCryp.GetBytes(rMang.KeySize / 8);
                 rMang.IV = rCryp.GetBytes(rMang.BlockSize / 8);
-                byte[] result = new byte[0];
-                result = rMang.CreateDecryptor().TransformFinalBlock(data_bytes, 0, data_bytes.Length);
+                byte[] result = rMang.CreateDecryptor().TransformFinalBlock(data_bytes, 0, data_bytes.Length);
                 rMang.Clear();
                 return Encoding.UTF8.GetString(result);
             }
@@ -196,12 +191,10 @@ namespace EncryptingData.Sources
             try
             {
                 Rfc2898DeriveBytes rCryp = new Rfc2898DeriveBytes(_salt, _saltPass, _iterations);
-                byte[] data_bytes = data;
                 rMang = new RijndaelManaged();
                 rMang.Key = rCryp.GetBytes(rMang.KeySize / 8);
                 rMang.IV = rCryp.GetBytes(rMang.BlockSize / 8);
-                byte[] result = new byte[0];
-                result = rMang.CreateDecryptor().TransformFinalBlock(data_bytes, 0, data_bytes.Length);
+                byte[] result = rMang.CreateDecryptor().TransformFinalBlock(data, 0, data.Length);
                 rMang.Clear();
                 return Encoding.UTF8.GetString(result);
             }
@@ -239,12 +232,10 @@ namespace EncryptingData.Sources
             try
             {
                 Rfc2898DeriveBytes rCryp = new Rfc2898DeriveBytes(salt, saltPass, pass);
-                byte[] data_bytes = data;
                 rMang = new RijndaelManaged();
                 rMang.Key = rCryp.GetBytes(rMang.KeySize / 8);
                 rMang.IV = rCryp.GetBytes(rMang.BlockSize / 8);
-                byte[] result = new byte[0];
-                result = rMang.CreateDecryptor().TransformFinalBlock(data_bytes, 0, data_bytes.Length);
+                byte[] result = rMang.CreateDecryptor().TransformFinalBlock(data, 0, data.Length);
                 rMang.Clear();
                 return Encoding.UTF8.GetString(result);
             }
