@@ -131,10 +131,10 @@ namespace EncryptingData
 				else
 				{
 					byte[] user = EncryptInfo.CreateEncryption(System.Text.Encoding.ASCII.GetBytes(_loginControl.UserPass.Trim()), _userInfo.ApplicationData.SaltUsed, _userInfo.ApplicationData.SaltPassUsed, _userInfo.ApplicationData.Passes);
-					string _user = Convert.ToBase64String(user);
-					string _app = Convert.ToBase64String(salt_app);
+					string userBase64 = Convert.ToBase64String(user);
+					string appBase64 = Convert.ToBase64String(salt_app);
 
-					if (_salt.Equals(_app) && _user.Equals(_app))
+					if (_salt.Equals(appBase64) && userBase64.Equals(appBase64))
 					{
 						CompleteLogin();
 					}
